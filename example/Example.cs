@@ -1,0 +1,16 @@
+#:project ../src/OPOS.Proxy.csproj
+using OPOS.Proxy.Universal;
+
+var proxy = new ExampleProxy();
+proxy.OnLogMessage += (s, e) => Console.WriteLine($"log {e.MessageType}: {e.LogMessage}");
+proxy.OnDataAvailable += (s, e) => Console.WriteLine($"tracks {e.Track1} {e.Track2} {e.Track3}, status {e.ReadStatus}");
+proxy.Read(args);
+
+class ExampleProxy : UniversalMSRClass
+{
+    public void Read(string[] a)
+    {
+        LogMessage(this, new MSRLogEventArgs("Card swiped", 'I'));
+        DataAvailable(this, new MSRDataAvailArgs(a[0], a[1], a[2], Enum.Parse<ProcessStatus>(a[3])));
+    }
+}
