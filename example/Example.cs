@@ -1,4 +1,4 @@
-#:project ../src/OPOS.Proxy.csproj
+#:project ../src/OPOS.Proxy.Universal.csproj
 using OPOS.Proxy.Universal;
 
 var proxy = new ExampleProxy();
