@@ -8,9 +8,9 @@ proxy.Read(args);
 
 class ExampleProxy : UniversalMSRClass
 {
-    public void Read(string[] a)
+    public void Read(string[] input)
     {
         LogMessage(this, new MSRLogEventArgs("Card swiped", 'I'));
-        DataAvailable(this, new MSRDataAvailArgs(a[0], a[1], a[2], Enum.Parse<ProcessStatus>(a[3])));
+        DataAvailable(this, new MSRDataAvailArgs(input[0], input[1], input[2], Enum.Parse<ProcessStatus>(input[3])));
     }
 }
